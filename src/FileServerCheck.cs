@@ -27,7 +27,7 @@ namespace UFida.U8.PUB.DetectorTool
         {
             this.title = "文件服务";
             port = 80;
-            this.checkCategory = Category.App;
+            this.checkCategory = Category.AppSrv;
         }
 
         public override void Check()

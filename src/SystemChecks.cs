@@ -126,6 +126,7 @@ namespace UFida.U8.PUB.DetectorTool
             checkList.Add(new AclCheck());
             checkList.Add(new DNSCheck());
             checkList.Add(new FilesRegistCheck());
+            checkList.Add(new SQLCheck());
 		}
 		/// <summary>
 		/// 设置已安装的模块

@@ -118,6 +118,7 @@ namespace UFida.U8.PUB.DetectorTool
                         resultString = "应用服务器没有安装U870SP1";
                         break;
                     }
+                    isConform = true;
 
                     if (isConform)
                     {
