@@ -10,7 +10,7 @@ namespace System.DirectoryServices
 	public class DirectoryEntry : IDisposable
 	{
 		/// <summary>The key under which the metabase's paths are mirrored.</summary>
-		public const string MetabaseKey = @"SOFTWARE\DetectorTool\Metabase";
+		private const string MetabaseKey = @"SOFTWARE\DetectorTool\Metabase";
 
 		// Win32 error 0x80070003: the path is not found.
 		private const int PathNotFound = unchecked((int)0x80070003);
