@@ -37,13 +37,15 @@ namespace UFida.U8.PUB.DetectorTool
 		}
 
 		/// <summary>
-		/// Only warns about an empty user name or password. The button's OK DialogResult is set in
-		/// the designer, separately from this check.
+		/// Warns about an empty user name or password and keeps the dialog open. Otherwise it
+		/// closes the dialog with OK.
 		/// </summary>
 		private void confBT_Click(object sender, System.EventArgs e)
 		{
 			if(userNameTB.Text =="" || pwdTB.Text == "")
 				MessageBox.Show("请输入用户名和密码","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning); 
+			else
+				DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>
@@ -131,7 +133,6 @@ namespace UFida.U8.PUB.DetectorTool
 			// 
 			// confBT
 			// 
-			this.confBT.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.confBT.Location = new System.Drawing.Point(51, 149);
 			this.confBT.Name = "confBT";
 			this.confBT.Size = new System.Drawing.Size(67, 25);
