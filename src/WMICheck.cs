@@ -145,6 +145,7 @@ namespace UFida.U8.PUB.DetectorTool
                 }
                 break;
             }
+            authForm.Dispose();
 		}
         #endregion
 
