@@ -32,20 +32,22 @@ namespace UFida.U8.PUB.DetectorTool
 		{
 
 			string devServer = string.Format( "IIS://localhost/W3SVC/1/root/{0}", webName);
-			DirectoryEntry virtualDir = new DirectoryEntry(devServer); 
-			const string propertyName = "AnonymousUserName";
-			bool ret =(expectUser==	(string) virtualDir.InvokeGet(propertyName));
-			virtualDir.Dispose();
-			return ret;
+			using (DirectoryEntry virtualDir = new DirectoryEntry(devServer))
+			{
+				const string propertyName = "AnonymousUserName";
+				bool ret =(expectUser==	(string) virtualDir.InvokeGet(propertyName));
+				return ret;
+			}
 		}
 		internal bool Check(string webName,string expectUser,string expectPassword)
 		{
 			string devServer = string.Format( "IIS://localhost/W3SVC/1/root/{0}", webName);
-			DirectoryEntry virtualDir = new DirectoryEntry(devServer); 
-			bool ret =(expectUser==	(string) virtualDir.InvokeGet("AnonymousUserName"));
-			ret &= (expectPassword==(string) virtualDir.InvokeGet("AnonymousUserPass"));
-			virtualDir.Dispose();
-			return ret;
+			using (DirectoryEntry virtualDir = new DirectoryEntry(devServer))
+			{
+				bool ret =(expectUser==	(string) virtualDir.InvokeGet("AnonymousUserName"));
+				ret &= (expectPassword==(string) virtualDir.InvokeGet("AnonymousUserPass"));
+				return ret;
+			}
 		}
 
 	}
