@@ -5,7 +5,7 @@ namespace UFida.U8.PUB.DetectorTool
 {
     public partial class FormAutoClose : Form
     {
-        int i = 5;
+        int secondsLeft = 5;
 
         public FormAutoClose()
         {
@@ -15,19 +15,19 @@ namespace UFida.U8.PUB.DetectorTool
 
 
         /// <summary>
-        /// Counts down from 5 once per second, showing 5 to 0. The form closes on the tick where i
-        /// is 0, six ticks after the timer starts.
+        /// Counts down from 5 once per second, showing 5 to 0. The form closes on the tick where
+        /// secondsLeft is 0, six ticks after the timer starts.
         /// </summary>
         private void timerClose_Tick(object sender, EventArgs e)
         {
-            lblClose.Text = i + " 秒后开始进行以下服务尝试";
+            lblClose.Text = secondsLeft + " 秒后开始进行以下服务尝试";
 
-            if (i == 0)
+            if (secondsLeft == 0)
             {
                 timerClose.Enabled = false;
                 this.Close();
             }
-            i = i - 1;
+            secondsLeft = secondsLeft - 1;
         }
     }
 }
