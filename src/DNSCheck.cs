@@ -20,8 +20,7 @@ namespace UFida.U8.PUB.DetectorTool
             set
             {
 
-                string temp = value;
-                string[] arr = temp.Split(new char[] { ':' });
+                string[] arr = value.Split(new char[] { ':' });
                 if (arr.Length > 1)
                 {
                     host = arr[0];
@@ -47,14 +46,14 @@ namespace UFida.U8.PUB.DetectorTool
 
                 // Round trip: reverse-resolve the IP to a name, then forward-resolve that name.
                 // The check passes only if the original IP is among the results.
-                IPHostEntry iphe = Dns.GetHostEntry(address);
-                IPHostEntry iphe2 = Dns.GetHostEntry(iphe.HostName);
+                IPHostEntry reverseEntry = Dns.GetHostEntry(address);
+                IPHostEntry forwardEntry = Dns.GetHostEntry(reverseEntry.HostName);
 
-                foreach (IPAddress tmp in iphe2.AddressList)
+                foreach (IPAddress forwardAddress in forwardEntry.AddressList)
                 {
                     // Addresses are compared by their string form, so IPv4 and IPv6 forms of the
                     // same host do not match.
-                    if (tmp.ToString() == address.ToString())
+                    if (forwardAddress.ToString() == address.ToString())
                     {
                         this.resultString = "DNS解析正常";
                         this.isConform = true;
