@@ -34,9 +34,7 @@ namespace UFida.U8.PUB.DetectorTool
 			string devServer = string.Format( "IIS://localhost/W3SVC/1/root/{0}", webName);
 			using (DirectoryEntry virtualDir = new DirectoryEntry(devServer))
 			{
-				const string propertyName = "AnonymousUserName";
-				bool ret =(expectUser==	(string) virtualDir.InvokeGet(propertyName));
-				return ret;
+				return expectUser == (string) virtualDir.InvokeGet("AnonymousUserName");
 			}
 		}
 		internal bool Check(string webName,string expectUser,string expectPassword)
