@@ -175,10 +175,10 @@ namespace UFida.U8.PUB.DetectorTool
                 options.Username = user;
                 options.Password = pwd;
 
-                ManagementScope scinner = new ManagementScope(strStd, options);
-                scinner.Connect();//建立连接
+                ManagementScope scope = new ManagementScope(strStd, options);
+                scope.Connect();//建立连接
                 //调用默认的远程调用方法
-                ManagementClass cls = new ManagementClass(scinner, new ManagementPath("StdRegProv"), new ObjectGetOptions(scinner.Options.Context));//参数已定义，不可随便改动
+                ManagementClass cls = new ManagementClass(scope, new ManagementPath("StdRegProv"), new ObjectGetOptions(scope.Options.Context));//参数已定义，不可随便改动
                 ManagementBaseObject inparam = cls.GetMethodParameters("GetStringValue");
                 // hDefKey is always the HKEY_LOCAL_MACHINE handle, so subKeyName is read relative
                 // to that hive.
